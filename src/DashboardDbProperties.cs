@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.Dashboard;
+
+public static class DashboardDbProperties
+{
+    public static string DbTablePrefix { get; set; } = "Dashboard";
+
+    public static string DbSchema { get; set; }
+}

@@ -1,0 +1,7 @@
+using Volo.Abp.Domain.Entities;
+
+namespace Zalvotia.Ics.Dashboard.Infos;
+
+public class DashboardItem : AggregateRoot<Guid>
+{
+}

@@ -83,10 +83,10 @@ namespace Volo.Abp.EntityFrameworkCore
             where TDbContext : DbContext
         {
             services.AddTransient(typeof(IDbContextProvider<>), typeof(DbContextProvider<>));
+            var name = typeof(TDbContext).GetCustomAttribute<Data.ConnectionStringNameAttribute>().Name;
             services.AddDbContext<TDbContext>((serviceProvider, builder) =>
             {
                 var configuration = serviceProvider.GetRequiredService<IConfiguration>();
-                var name = typeof(TDbContext).GetCustomAttribute<Data.ConnectionStringNameAttribute>().Name;
                 var connectionString = configuration.GetConnectionString(name) ?? configuration.GetConnectionString("Default");
                 serviceProvider.GetRequiredService<IOptions<AbpDbContextOptions>>().Value.Configure(builder, connectionString);
             });
